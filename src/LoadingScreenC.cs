@@ -143,7 +143,7 @@ public class LoadingScreenC : MonoBehaviour
 		// show decides whether it appears.
 		if (this.bgType == BG_TYPE_GAME)
 		{
-			this.mcBg_game.loadPath = "loading/loading3.jpg";
+			this.mcBg_game.url = "loading/loading3.jpg";
 		}
 		this.mcBg_game.gameObject.SetActive(false);
 		//Logo背景
@@ -156,15 +156,15 @@ public class LoadingScreenC : MonoBehaviour
 		bool flag = this.bgType == BG_TYPE_DEFAULT;
 		if (flag)
 		{
-			this.mcBg_logo.loadPath = "loading/loading1.jpg";
+			this.mcBg_logo.url = "loading/loading1.jpg";
 		}
 		else if (this.bgType == BG_TYPE_LOGO)
 		{
-			this.mcBg_logo.loadPath = "loading/loading1.jpg";
+			this.mcBg_logo.url = "loading/loading1.jpg";
 		}
 		else
 		{
-			this.mcBg_logo.loadPath = "loading/loading2.jpg";
+			this.mcBg_logo.url = "loading/loading2.jpg";
 		}
 		if (this.bgType != BG_TYPE_GAME)
 		{

@@ -9,8 +9,8 @@ public class MainWinUtilC
     //返回宽高比不变的情况下 最大的宽高缩放
     public static float calWinScale(int originalW, int originalH, bool ignoreDefaultReduce, float resW, float resH)
     {
-        float resWidth = resW - (!ignoreDefaultReduce ? DEFAULT_H_REDUCE : 0);
-        float resHeight = resH - (!ignoreDefaultReduce ? DEFAULT_W_REDUCE : 0);
+        float resWidth = resW - (!ignoreDefaultReduce ? DEFAULT_W_REDUCE : 0);
+        float resHeight = resH - (!ignoreDefaultReduce ? DEFAULT_H_REDUCE : 0);
         // Fit to height first, then shrink to width if too wide. 1136x640 into 1920x1080: 1.6875
         // gives width 1917, which fits.
         float m = ((float)resHeight) / (float)originalH;

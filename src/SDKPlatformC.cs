@@ -16,6 +16,14 @@ public class SDKPlatformC
         set { SceneData.CUR_PLATFORM = (int)value; }
     }
 
+    /// <summary>
+    /// True while no SDK platform is set: the local-test values are in use.
+    /// </summary>
+    public static bool isOnTest
+    {
+        get { return currentPlatform == SDKPlatformCType.test; }
+    }
+
     public static bool isPackageAll
     {
         get {

@@ -136,6 +136,10 @@ public class SimpleBgC : MonoBehaviour {
             // requested size, not its own.
             bgtexture_.SetDimensions(this.w, this.h);
             bgtexture_.depth = this.depth;
+            if (loadOverFun != null)
+            {
+                loadOverFun(url);
+            }
         }
         else
         {

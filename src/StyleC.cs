@@ -1,4 +1,3 @@
-using DebugManager;
 using System.Collections.Generic;
 using System.Text;
 /// <summary>

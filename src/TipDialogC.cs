@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Single modal dialog: Show replaces any open one, and any button click runs its callback and
-/// closes it.
+/// Single modal dialog: Show replaces any open one, and any button click closes it and runs its
+/// callback.
 /// </summary>
 public class TipDialogC : MonoBehaviour
 {
@@ -167,12 +167,12 @@ public class TipDialogC : MonoBehaviour
     }
 
 	/// <summary>
-	/// The callback runs before destory, so a callback that calls Show has its new dialog destroyed
-	/// right away.
+	/// destory runs before the callback, so a callback that calls Show keeps its new dialog.
 	/// </summary>
 	private void OnButtonClick (GameObject button)
 	{
 		string btnName = button.name;
+        destory();
 
         switch (btnName)
         {
@@ -185,8 +185,6 @@ public class TipDialogC : MonoBehaviour
                     cancelhandler();
                 break;
         }
-        destory();
-		
 	}
 
 	/// <summary>

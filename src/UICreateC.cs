@@ -1,4 +1,3 @@
-using DebugManager;
 using System;
 using UnityEngine;
 /// <summary>

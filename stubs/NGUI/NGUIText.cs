@@ -1,0 +1,9 @@
+// Replacement for NGUI's NGUIText: its alignment values.
+public static class NGUIText
+{
+	public enum Alignment
+	{
+		Left,
+		Center
+	}
+}
