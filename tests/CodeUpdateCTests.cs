@@ -90,7 +90,6 @@ public class CodeUpdateCTests
 			Engine.PressKey(KeyCode.Escape);
 			Assert.True(Boot.Frames(() => Boot.OnScreen("label \"确定退出\"")));
 			Boot.Click("Button1");
-			Assert.False(Boot.Frames(() => false, 200));
 			Assert.False(Application.isPlaying);
 		}
 	}
