@@ -117,12 +117,12 @@ public class CodeUpdateC : MonoBehaviour
 	
 	void delayLoad()
 	{
-		StartCoroutine(loadInlayVersion());
+		StartCoroutine("loadInlayVersion");
 	}
 	
 	void loadServerVersion()
 	{
-		StartCoroutine(loadServerVersionScript ());
+		StartCoroutine("loadServerVersionScript");
 	}
 	
 	IEnumerator loadInlayVersion()
@@ -164,7 +164,7 @@ public class CodeUpdateC : MonoBehaviour
 			}
 			else
 			{
-				StartCoroutine(loadInlayVersion());
+				StartCoroutine("loadInlayVersion");
 			}
 			
 		}
@@ -180,7 +180,7 @@ public class CodeUpdateC : MonoBehaviour
 	
 	void gotoNextScene()
 	{
-		StartCoroutine (loadLocalDll (protoBuff1Name));
+		StartCoroutine ("loadLocalDll", protoBuff1Name);
 	}
 	
 	IEnumerator loadLocalDll(string dllName)
@@ -225,7 +225,7 @@ public class CodeUpdateC : MonoBehaviour
 				wwwLocalDll.assetBundle.Unload(false);
 				wwwLocalDll.Dispose();
 				wwwLocalDll = null;
-				StartCoroutine(loadLocalDll(protoBuff2Name));
+				StartCoroutine("loadLocalDll", protoBuff2Name);
 				LoadingScreenC.getInstance().setPrgress(string.Format("正在加载{0}%", 25), 25);
 			}
 			else if(dllName == protoBuff2Name)
@@ -238,7 +238,7 @@ public class CodeUpdateC : MonoBehaviour
 				wwwLocalDll.assetBundle.Unload(false);
 				wwwLocalDll.Dispose();
 				wwwLocalDll = null;
-				StartCoroutine(loadLocalDll(protoBuff3Name));
+				StartCoroutine("loadLocalDll", protoBuff3Name);
 				LoadingScreenC.getInstance().setPrgress(string.Format("正在加载{0}%", 50), 50);
 			}
 			else if(dllName == protoBuff3Name)
@@ -251,7 +251,7 @@ public class CodeUpdateC : MonoBehaviour
 				wwwLocalDll.assetBundle.Unload(false);
 				wwwLocalDll.Dispose();
 				wwwLocalDll = null;
-				StartCoroutine(loadLocalDll(protoBuff4Name));
+				StartCoroutine("loadLocalDll", protoBuff4Name);
 				LoadingScreenC.getInstance().setPrgress(string.Format("正在加载{0}%", 75), 75);
 			}
 			else if(dllName == protoBuff4Name)
@@ -273,7 +273,7 @@ public class CodeUpdateC : MonoBehaviour
 			else
 			{
 				StopCoroutine("loadLocalDll");
-				StartCoroutine(loadLocalDll(dllName));
+				StartCoroutine("loadLocalDll", dllName);
 			}
 		}
 	}
@@ -335,7 +335,7 @@ public class CodeUpdateC : MonoBehaviour
 			}else
 			{
 				StopCoroutine("loadServerVersionScript");
-				StartCoroutine(loadServerVersionScript());
+				StartCoroutine("loadServerVersionScript");
 			}
 			
 		}
@@ -346,7 +346,7 @@ public class CodeUpdateC : MonoBehaviour
 	{
 		Debug.Log ("loadLocalDllVersion");
 		if (File.Exists (codeSaveFile)) {
-			StartCoroutine (loadDllScript ());
+			StartCoroutine ("loadDllScript");
 		} else {
 			if (versionInlay < versionServer) {
 				loadUpdate = true;
@@ -396,7 +396,7 @@ public class CodeUpdateC : MonoBehaviour
 			else
 			{
 				StopCoroutine("loadDllScript");
-				StartCoroutine(loadDllScript());
+				StartCoroutine("loadDllScript");
 			}
 			
 			
@@ -422,7 +422,7 @@ public class CodeUpdateC : MonoBehaviour
 	}
 	void toLoadServerDll()
 	{
-		StartCoroutine(loadServerDllToLocalScript(serverStr));
+		StartCoroutine("loadServerDllToLocalScript", serverStr);
 	}
 	
 	void FixedUpdate()
@@ -460,7 +460,7 @@ public class CodeUpdateC : MonoBehaviour
 				StopCoroutine("loadServerDllToLocalScript");
 				wwwTimeOut = Time.realtimeSinceStartup;
 				progress = 1;
-				StartCoroutine(loadServerDllToLocalScript(protoBuff2Name));
+				StartCoroutine("loadServerDllToLocalScript", protoBuff2Name);
 			}
 			else if(serverUrl == protoBuff2Name)
 			{
@@ -468,7 +468,7 @@ public class CodeUpdateC : MonoBehaviour
 				StopCoroutine("loadServerDllToLocalScript");
 				wwwTimeOut = Time.realtimeSinceStartup;
 				progress = 2;
-				StartCoroutine(loadServerDllToLocalScript(protoBuff3Name));
+				StartCoroutine("loadServerDllToLocalScript", protoBuff3Name);
 			}
 			else if(serverUrl == protoBuff3Name)
 			{
@@ -476,13 +476,13 @@ public class CodeUpdateC : MonoBehaviour
 				StopCoroutine("loadServerDllToLocalScript");
 				wwwTimeOut = Time.realtimeSinceStartup;
 				progress = 3;
-				StartCoroutine(loadServerDllToLocalScript(protoBuff4Name));
+				StartCoroutine("loadServerDllToLocalScript", protoBuff4Name);
 			}
 			else if(serverUrl == protoBuff4Name)
 			{
 				progress = 4;
 			}
-		} else if (www != null && www.error != null) {
+		} else if (www != null && (www.error != null || www.bytes.Length == 0)) {
 			loadServerDllCount--;
 			if(loadServerDllCount <= 0)
 			{
@@ -495,7 +495,7 @@ public class CodeUpdateC : MonoBehaviour
 			else
 			{
 				StopCoroutine("loadServerDllToLocalScript");
-				StartCoroutine(loadServerDllToLocalScript(serverUrl));
+				StartCoroutine("loadServerDllToLocalScript", serverUrl);
 			}
 		}
 	}
@@ -533,7 +533,7 @@ public class CodeUpdateC : MonoBehaviour
 					www.Dispose();
 					www = null;
 					StopCoroutine("loadServerDllToLocalScript");
-					StartCoroutine(loadServerDllToLocalScript(serverStr));
+					StartCoroutine("loadServerDllToLocalScript", serverStr);
 				}
 			}
 		}
@@ -544,6 +544,9 @@ public class CodeUpdateC : MonoBehaviour
 			loadInlayServerCount --;
 			if(loadInlayServerCount <= 0)
 			{
+				wwwInlayServerVer.Dispose();
+				wwwInlayServerVer = null;
+				StopCoroutine("loadInlayVersion");
 				gotoNextScene();
 			}
 			else
@@ -551,7 +554,7 @@ public class CodeUpdateC : MonoBehaviour
 				wwwInlayServerVer.Dispose();
 				wwwInlayServerVer = null;
 				StopCoroutine("loadInlayVersion");
-				StartCoroutine(loadInlayVersion());
+				StartCoroutine("loadInlayVersion");
 			}
 		}
 		
@@ -574,7 +577,7 @@ public class CodeUpdateC : MonoBehaviour
 				wwwVersionServer.Dispose();
 				wwwVersionServer = null;
 				StopCoroutine("loadServerVersionScript");
-				StartCoroutine(loadServerVersionScript());
+				StartCoroutine("loadServerVersionScript");
 			}
 		}
 		
@@ -584,6 +587,9 @@ public class CodeUpdateC : MonoBehaviour
 			loadLocalDllCount --;
 			if(loadLocalDllCount <= 0)
 			{
+				wwwServerMuchTime.Dispose();
+				wwwServerMuchTime = null;
+				StopCoroutine("loadDllScript");
 				gotoNextScene();
 			}
 			else
@@ -591,7 +597,7 @@ public class CodeUpdateC : MonoBehaviour
 				wwwServerMuchTime.Dispose();
 				wwwServerMuchTime = null;
 				StopCoroutine("loadDllScript");
-				StartCoroutine(loadDllScript());
+				StartCoroutine("loadDllScript");
 			}
 			
 		}
@@ -609,7 +615,7 @@ public class CodeUpdateC : MonoBehaviour
 			else
 			{
 				StopCoroutine("loadLocalDll");
-				StartCoroutine(loadLocalDll(serverStr));
+				StartCoroutine("loadLocalDll", serverStr);
 			}
 		}
 		

@@ -139,8 +139,8 @@ public class LoadingScreenC : MonoBehaviour
         this.mcBg_game.loadOverFun = new SimpleBgC.loadCompleteCallback(this.loadBgComplete);
         this.mcBg_game.depth = 0;
 		this.mcBg_game.transform.localPosition = Vector3.zero;
-		// The game background only gets a path for BG_TYPE_GAME and starts hidden. randomBgPic or
-		// show decides whether it appears.
+		// The game background gets its path here for BG_TYPE_GAME, else when randomBgPic first
+		// shows it, and starts hidden. randomBgPic or show decides whether it appears.
 		if (this.bgType == BG_TYPE_GAME)
 		{
 			this.mcBg_game.url = "loading/loading3.jpg";
@@ -268,6 +268,7 @@ public class LoadingScreenC : MonoBehaviour
 		}
 		else
 		{
+			this.mcBg_game.url = "loading/loading3.jpg";
 			this.mcBg_game.gameObject.SetActive(true);
 			this.mcBg_logo.gameObject.SetActive(false);
 		}
@@ -335,6 +336,7 @@ public class LoadingScreenC : MonoBehaviour
         base.CancelInvoke("onFrame");
         base.InvokeRepeating("onFrame", 3f, 3f);
         this.onFrame();
+        this.bgType = type;
         if (type == 1)
         {
             this.randomBgPic();
@@ -365,7 +367,6 @@ public class LoadingScreenC : MonoBehaviour
         base.gameObject.SetActive(true);
         focusScrollMode = true;
         this.theAlpha = 1f;
-        this.bgType = type;
         float num;
         // Screens of 3:2 or wider fit height to 640, narrower ones fit width to 960. The object
         // gets the inverse scale: 1920x1080 gives 1.6875, so scale ≈ 0.593.
@@ -405,6 +406,7 @@ public class LoadingScreenC : MonoBehaviour
         this.BcanRealHide = false;
         base.CancelInvoke("canHideFunc");
         base.CancelInvoke("hide");
+        base.CancelInvoke("downAlpla");
 
        switch (type)
         {
@@ -617,6 +619,13 @@ public class LoadingScreenC : MonoBehaviour
             this.mcBg_logo.Unload();
             UnityEngine.Object.Destroy(this.mcBg_logo);
             this.mcBg_logo = null;
+        }
+        
+        if (this.mcBg_game != null)
+        {
+            this.mcBg_game.Unload();
+            UnityEngine.Object.Destroy(this.mcBg_game);
+            this.mcBg_game = null;
         }
         
         if (this.logoTexture != null)

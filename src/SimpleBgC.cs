@@ -106,7 +106,7 @@ public class SimpleBgC : MonoBehaviour {
         StartCoroutine(loadUrl(url));
     }
     
-   IEnumerator loadUrl(string url)
+   IEnumerator loadUrl(string url, bool retry = true)
     {
         // Desktop builds read the local resources folder first and fall back to the inlay path
         // when the file is missing.
@@ -127,10 +127,17 @@ public class SimpleBgC : MonoBehaviour {
         WWW www = new WWW(path);
         www.threadPriority = ThreadPriority.Low;
         yield return www;
+        // A load that Unload or a newer url has replaced is dropped.
+        if (url != _url)
+        {
+            yield break;
+        }
         if (www.error == null)
         {
-            www.texture.Compress(false);
-            bgtexture_.mainTexture = www.texture;
+            // Each read of www.texture makes a new texture, so it is read once.
+            Texture2D texture = www.texture;
+            texture.Compress(false);
+            bgtexture_.mainTexture = texture;
             bgtexture_.transform.localScale = Vector3.one;
             // Dimensions come from w and h at load time, so the image is stretched to the
             // requested size, not its own.
@@ -141,17 +148,18 @@ public class SimpleBgC : MonoBehaviour {
                 loadOverFun(url);
             }
         }
-        else
+        else if (retry)
         {
             //重新请求一次
-            StartCoroutine(loadUrl(url));
+            StartCoroutine(loadUrl(url, false));
         }
 
     }
     public void Unload() {
-        // Clearing bgtexture_ first makes the url setter's LoadUrl return early instead of
-        // starting a load.
-        this.bgtexture_ = null;
+        // The image goes, and the empty url starts no load; a later url loads again.
+        if (this.bgtexture_ != null) {
+            this.bgtexture_.mainTexture = null;
+        }
         this.url = string.Empty;
     }
 }

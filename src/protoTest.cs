@@ -34,6 +34,8 @@ public class protoTest : MonoBehaviour {
                     SceneData.protoBuff3 = Assembly.Load(dllAsset.bytes);
                 }
             }
+            ab.Unload(false);
+            www.Dispose();
             www = null;
             initLast();
         }
@@ -47,6 +49,8 @@ public class protoTest : MonoBehaviour {
         AssetBundle ab = www.assetBundle;
         TextAsset txt = ab.Load("work", typeof(TextAsset)) as TextAsset;
         SceneData.assembly = Assembly.Load(txt.bytes);
+        ab.Unload(false);
+        www.Dispose();
         www = null;
         addSDKLogo();
     }

@@ -1,5 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -73,6 +77,42 @@ public class CodeUpdateCTests
 			Boot.Click("Button1");
 			RunToGame(codeUpdate);
 			AssertGameDllsLoaded();
+		}
+	}
+
+	[Fact]
+	public void InlayVersionThatKeepsTimingOutGoesOnToTheDllsOnce()
+	{
+		using (Boot boot = new Boot())
+		{
+			// An Android device that reads its StreamingAssets over http, from a server that never
+			// answers; the boot's atlas is already in its resources folder.
+			TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+			silent.Start();
+			HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port);
+			Application.platform = RuntimePlatform.Android;
+			Application.streamingAssetsPath = "http://device.example/assets";
+			string atlas = UrlManagerC.ResourcesRootPath() + "/uiatlas/autoUpdate_android.unity3d";
+			Directory.CreateDirectory(Path.GetDirectoryName(atlas));
+			File.Copy(boot.Assets("StreamingAssets/hhshResources/uiatlas/autoUpdate.unity3d"), atlas);
+			BootScene.Build("CodeUpdateC");
+			List<TcpClient> clients = new List<TcpClient>();
+			List<string> requests = new List<string>();
+			// Five version requests time out 2.5 s apart; then the first DLL is asked for, and
+			// again only once its own 6 s are up.
+			Assert.False(Boot.Frames(delegate()
+			{
+				while (silent.Pending())
+				{
+					clients.Add(silent.AcceptTcpClient());
+					requests.Add(new StreamReader(clients.Last().GetStream()).ReadLine());
+				}
+				return requests.Count(r => r.Contains("protobuf-net.unity3d")) > 1;
+			}, 16500));
+			Assert.Equal(5, requests.Count(r => r.Contains("unPackageVersion.txt")));
+			Assert.Single(requests, r => r.Contains("protobuf-net.unity3d"));
+			clients.ForEach(c => c.Dispose());
+			silent.Stop();
 		}
 	}
 

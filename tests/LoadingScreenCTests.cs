@@ -54,6 +54,22 @@ public class LoadingScreenCTests
 	}
 
 	[Fact]
+	public void ShowDuringTheFadeKeepsTheScreenUp()
+	{
+		using (Boot boot = new Boot())
+		{
+			Scene(boot);
+			LoadingScreenC screen = LoadingScreenC.getInstance();
+			screen.show(2, 100);
+			screen.hide();
+			// The fade starts once the minimum time is up.
+			Assert.True(Boot.Frames(() => !LoadingScreenC.focusScrollMode, 3000));
+			screen.show(2, 100);
+			Assert.False(Boot.Frames(() => !screen.gameObject.activeSelf, 1000));
+		}
+	}
+
+	[Fact]
 	public void OtherTypesThanZeroAndTwoHideByThemselvesAfter13Seconds()
 	{
 		using (Boot boot = new Boot())

@@ -36,7 +36,22 @@ public class SimpleBgCTests
 	}
 
 	[Fact]
-	public void SetSizeAppliesOnTheNextUpdateAndUnloadStopsLoading()
+	public void AMissingImageIsAskedForOnceMoreOnly()
+	{
+		using (Boot boot = new Boot())
+		{
+			bool loaded = false;
+			SimpleBgC bg = UICreateC.createSimpleBgC(BootScene.BuildUIRoot(), "loading/late.jpg", 0, 0, 20, 10);
+			bg.loadOverFun = u => loaded = true;
+			Boot.Frames(() => false, 300);
+			string images = boot.Assets("StreamingAssets/hhshResources/images/loading/");
+			File.Copy(images + "loading1.jpg", images + "late.jpg");
+			Assert.False(Boot.Frames(() => loaded, 300));
+		}
+	}
+
+	[Fact]
+	public void SetSizeAppliesOnTheNextUpdateAndUnloadClearsTheImage()
 	{
 		using (new Boot())
 		{
@@ -54,8 +69,18 @@ public class SimpleBgCTests
 			Assert.Equal(Color.gray, texture.color);
 
 			bg.Unload();
+			Assert.Null(texture.mainTexture);
+			bg.setSize(50, 60);
+			Engine.RunFrame();
+			Assert.Equal(60, texture.height);
 			bg.url = "loading/loading2.jpg";
-			Assert.False(Boot.Frames(() => loads > 1, 300));
+			Assert.True(Boot.Frames(() => loads == 2));
+
+			// A load still running when Unload comes is dropped.
+			bg.url = "loading/loading3.jpg";
+			bg.Unload();
+			Assert.False(Boot.Frames(() => loads > 2, 300));
+			Assert.Null(texture.mainTexture);
 		}
 	}
 }

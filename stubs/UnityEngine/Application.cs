@@ -12,9 +12,13 @@ namespace UnityEngine
 
 		public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "persistent");
 
+		private static string streamingAssets;
+
+		/// <summary>dataPath + "/StreamingAssets" until set; null sets it back.</summary>
 		public static string streamingAssetsPath
 		{
-			get { return dataPath + "/StreamingAssets"; }
+			get { return streamingAssets ?? dataPath + "/StreamingAssets"; }
+			set { streamingAssets = value; }
 		}
 
 		/// <summary>False once Quit has ended the frames.</summary>

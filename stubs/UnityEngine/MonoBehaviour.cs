@@ -2,30 +2,41 @@
 // run by the frames of Engine.
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine
 {
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool started;
-		private readonly List<IEnumerator> routines = new List<IEnumerator>();
+		private readonly List<(IEnumerator routine, string name)> routines = new List<(IEnumerator routine, string name)>();
 		private readonly List<(string method, float due, float rate)> invokes = new List<(string method, float due, float rate)>();
 
 		/// <summary>Runs the routine at once to its first yield.</summary>
 		public void StartCoroutine(IEnumerator routine)
 		{
+			AddRoutine(routine, null);
+		}
+
+		/// <summary>Starts the named method's routine, with value as its one argument if it takes one.</summary>
+		public void StartCoroutine(string methodName, object value = null)
+		{
+			MethodInfo method = Engine.FindMethod(this, methodName);
+			AddRoutine((IEnumerator)method.Invoke(this, method.GetParameters().Length == 0 ? null : new[] { value }), methodName);
+		}
+
+		private void AddRoutine(IEnumerator routine, string name)
+		{
 			if (Engine.Step(routine))
 			{
-				routines.Add(routine);
+				routines.Add((routine, name));
 			}
 		}
 
-		/// <summary>
-		/// Stops only coroutines started by name, as in Unity; these scripts start every one from an
-		/// IEnumerator, so none is stopped here.
-		/// </summary>
+		/// <summary>Stops only coroutines started by this name, as in Unity.</summary>
 		public void StopCoroutine(string methodName)
 		{
+			routines.RemoveAll(r => r.name == methodName);
 		}
 
 		public void Invoke(string methodName, float time)
@@ -59,12 +70,12 @@ namespace UnityEngine
 				}
 				Engine.Call(this, Engine.FindMethod(this, invoke.method), null);
 			}
-			foreach (IEnumerator routine in routines.ToArray())
+			foreach (var entry in routines.ToArray())
 			{
-				WWW www = routine.Current as WWW;
-				if ((www == null || www.isDone) && !Engine.Step(routine))
+				WWW www = entry.routine.Current as WWW;
+				if (routines.Contains(entry) && (www == null || www.isDone) && !Engine.Step(entry.routine))
 				{
-					routines.Remove(routine);
+					routines.Remove(entry);
 				}
 			}
 		}
