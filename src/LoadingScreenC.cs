@@ -153,8 +153,7 @@ public class LoadingScreenC : MonoBehaviour
 		this.mcBg_logo.transform.localPosition = Vector3.zero;
 		// Default and logo share loading1. Every other type uses loading2, including BG_TYPE_NULL
 		// and values outside 0–3.
-		bool flag = this.bgType == BG_TYPE_DEFAULT;
-		if (flag)
+		if (this.bgType == BG_TYPE_DEFAULT)
 		{
 			this.mcBg_logo.url = "loading/loading1.jpg";
 		}
@@ -191,15 +190,15 @@ public class LoadingScreenC : MonoBehaviour
 			// 10 px larger than the screen each way, with the top-left corner 5 px past the edge,
 			// so no gap shows at the borders. A 1136x640 screen gives 1146x650 at (-573, 325).
 			this.back_bg_S.SetDimensions(Screen.width + 10, Screen.height + 10);
-			this.back_bg_S.transform.localPosition = new Vector3((float)(-(float)(5 + Screen.width / 2)), (float)(5 + Screen.height / 2), 0f);
+			this.back_bg_S.transform.localPosition = new Vector3(-(5 + Screen.width / 2), 5 + Screen.height / 2, 0f);
 		}
-		// Bar width is 690 at 1136 px wide and scales with width; x = -width/2 centres it. num2
+		// Bar width is 690 at 1136 px wide and scales with width; x = -width/2 centres it. barY
 		// sits a third below centre, minus 20: height 640 gives -213 - 20 = -233.
-		float screenScale = (float)Screen.width / 1136f;
-		float num = screenScale * 690;
-		int num2 = -Screen.height / 3 - 20;
+		float screenScale = Screen.width / 1136f;
+		float barWidth = screenScale * 690;
+		int barY = -Screen.height / 3 - 20;
 		//读条
-		this.loadPB = UICreateC.create<LoadProgressBarC>(this.mcContainPanel.gameObject, -(int)num / 2, num2);
+		this.loadPB = UICreateC.create<LoadProgressBarC>(this.mcContainPanel.gameObject, -(int)barWidth / 2, barY);
 		this.loadPB.name = "loadBar";
 		this.loadPB.setDepth(this.layerOrder + 3);
 		this.loadPB.setText(this.sstr);
@@ -210,17 +209,17 @@ public class LoadingScreenC : MonoBehaviour
 		// underneath.
 		this.boxCollider = NGUITools.AddWidgetCollider(base.gameObject);
 		this.boxCollider.center = new Vector3(0f, 0f, 0f);
-		this.boxCollider.size = new Vector3((float)Screen.width, (float)Screen.height, 0f);
+		this.boxCollider.size = new Vector3(Screen.width, Screen.height, 0f);
 		// Fits 1136x640 into the screen keeping aspect. 2048x1536: height alone gives 2.4, which
 		// is too wide, so width limits it to 2048/1136 ≈ 1.80.
-		float newScale = MainWinUtilC.calWinScale(W, H, true, (float)Screen.width, (float)Screen.height);
-		this.W = (int)((float)this.W * newScale);
-		this.H = (int)((float)this.H * newScale);
+		float newScale = MainWinUtilC.calWinScale(W, H, true, Screen.width, Screen.height);
+		this.W = (int)(this.W * newScale);
+		this.H = (int)(this.H * newScale);
 		this.mcBg_logo.setSize(this.W, Screen.height);
 		this.mcBg_game.setSize(this.W, Screen.height);
-		// Halfway between the bar and the bottom edge, 2 px lower. Height 640, num2 -233: (320 -
+		// Halfway between the bar and the bottom edge, 2 px lower. Height 640, barY -233: (320 -
 		// 233)/2 - 320 - 2 = -279.
-		this.mcTip.transform.localPosition = new Vector3(0f, (float)((Screen.height / 2 + num2) / 2 - Screen.height / 2 - 2));
+		this.mcTip.transform.localPosition = new Vector3(0f, (Screen.height / 2 + barY) / 2 - Screen.height / 2 - 2);
 		// Tip text grows on large screens but never shrinks below its authored size.
 		if (newScale < 1f)
 		{
@@ -241,7 +240,7 @@ public class LoadingScreenC : MonoBehaviour
 		}
 		if (this.mcTip != null)
 		{
-			this.mcTip.text = this.tipStrArray[this.nowTipsIndex].ToString();
+			this.mcTip.text = this.tipStrArray[this.nowTipsIndex];
 		}
 		this.nowTipsIndex++;
 	}
@@ -260,8 +259,7 @@ public class LoadingScreenC : MonoBehaviour
 		{
 			return;
 		}
-		int num = UnityEngine.Random.Range(0, 10);
-		if (num > 5)
+		if (UnityEngine.Random.Range(0, 10) > 5)
 		{
 			this.mcBg_game.gameObject.SetActive(false);
 			this.mcBg_logo.gameObject.SetActive(true);
@@ -292,9 +290,9 @@ public class LoadingScreenC : MonoBehaviour
             gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
             LoadingScreenC._instance.cameraObjInstance = gameObject;
             LoadingScreenC._instance.cameraObjInstance.transform.localScale = Vector3.one;
-            GameObject gameObject2 = GameObject.Find("Anchor");
-            LoadingScreenC._instance.cameraObjInstance.layer = gameObject2.layer;
-            LoadingScreenC._instance.cameraObjInstance.transform.parent = gameObject2.transform;
+            GameObject anchor = GameObject.Find("Anchor");
+            LoadingScreenC._instance.cameraObjInstance.layer = anchor.layer;
+            LoadingScreenC._instance.cameraObjInstance.transform.parent = anchor.transform;
             gameObject.transform.localPosition = new Vector3(0f, 0f, -200f);
         }
         return LoadingScreenC._instance;
@@ -325,9 +323,9 @@ public class LoadingScreenC : MonoBehaviour
     /// type picks the background: 1 random, 0 and 2 logo, anything else none. Types 0 and 2 stay
     /// until hide is called; others auto-hide after INTERVAL_TIME.
     /// </summary>
-    public void show(int type = 1, int inValue = 100)
+    public void show(int type = BG_TYPE_GAME, int inValue = 100)
     {
-        if (focusScrollMode && (0 != type))
+        if (focusScrollMode && type != BG_TYPE_DEFAULT)
         {
             return;
         }
@@ -337,11 +335,11 @@ public class LoadingScreenC : MonoBehaviour
         base.InvokeRepeating("onFrame", 3f, 3f);
         this.onFrame();
         this.bgType = type;
-        if (type == 1)
+        if (type == BG_TYPE_GAME)
         {
             this.randomBgPic();
         }
-        else if (type == 0 || type == 2)
+        else if (type == BG_TYPE_DEFAULT || type == BG_TYPE_LOGO)
         {
             if (this.mcBg_game != null)
             {
@@ -367,19 +365,19 @@ public class LoadingScreenC : MonoBehaviour
         base.gameObject.SetActive(true);
         focusScrollMode = true;
         this.theAlpha = 1f;
-        float num;
+        float fitScale;
         // Screens of 3:2 or wider fit height to 640, narrower ones fit width to 960. The object
         // gets the inverse scale: 1920x1080 gives 1.6875, so scale ≈ 0.593.
-        if ((double)Screen.width / (double)Screen.height >= 1.5)
+        if ((double)Screen.width / Screen.height >= 1.5)
         {
-            num = Screen.height / 640f;
+            fitScale = Screen.height / 640f;
         }
         else
         {
-            num = Screen.width / 960f;
+            fitScale = Screen.width / 960f;
         }
         // Type 0, the update check, draws at depth 0; all others draw at 50.
-        if (type == 0)
+        if (type == BG_TYPE_DEFAULT)
         {
             this.layerOrder = 0;
             this.setPrgress("正在检查更新.....", inValue);
@@ -389,7 +387,7 @@ public class LoadingScreenC : MonoBehaviour
             this.layerOrder = 50;
             this.setPrgress("加载中.....", inValue);
         }
-        _instance.cameraObjInstance.transform.localScale = new Vector3(1f / num, 1f / num, 1f / num);
+        _instance.cameraObjInstance.transform.localScale = new Vector3(1f / fitScale, 1f / fitScale, 1f / fitScale);
         if (this.mcContainPanel)
         {
             this.mcContainPanel.alpha = this.theAlpha;
@@ -410,9 +408,9 @@ public class LoadingScreenC : MonoBehaviour
 
        switch (type)
         {
-            case 0:
+            case BG_TYPE_DEFAULT:
                 break;
-            case 2:
+            case BG_TYPE_LOGO:
                 break;
             default:
                 base.Invoke("hide", INTERVAL_TIME);
@@ -432,62 +430,62 @@ public class LoadingScreenC : MonoBehaviour
         {
             case 2:
                 {
-                    GameObject gameObject = GameObject.Find("AutoUpdate/Camera/Anchor");
+                    GameObject anchor = GameObject.Find("AutoUpdate/Camera/Anchor");
                     // If the target anchor is missing, the overlay keeps its current parent.
-                    if (gameObject != null && _instance != null)
+                    if (anchor != null && _instance != null)
                     {
-                        _instance.cameraObjInstance.layer = gameObject.layer;
-                        _instance.cameraObjInstance.transform.parent = gameObject.transform;
+                        _instance.cameraObjInstance.layer = anchor.layer;
+                        _instance.cameraObjInstance.transform.parent = anchor.transform;
                         _instance.cameraObjInstance.transform.localScale = Vector3.one;
                         _instance.cameraObjInstance.transform.localPosition = new Vector3(0f, 0f, -200f);
                     }
-                    LoadingScreenC.getInstance().show(0, 100);
-                    GameObject gameObject3 = GameObject.Find("codeUpdate");
-                    GameObject gameObject4 = GameObject.Find("CodeUpdate");
-                    if (gameObject3 != null)
+                    LoadingScreenC.getInstance().show(BG_TYPE_DEFAULT, 100);
+                    GameObject codeUpdate = GameObject.Find("codeUpdate");
+                    GameObject codeUpdateCapital = GameObject.Find("CodeUpdate");
+                    if (codeUpdate != null)
                     {
-                        UnityEngine.Object.Destroy(gameObject3);
+                        UnityEngine.Object.Destroy(codeUpdate);
                     }
-                    if (gameObject4 != null)
+                    if (codeUpdateCapital != null)
                     {
-                        UnityEngine.Object.Destroy(gameObject4);
+                        UnityEngine.Object.Destroy(codeUpdateCapital);
                     }
                     break;
                 }
             case 0:
                 {
-                    GameObject gameObject = GameObject.Find("UI Root (2D)/Camera/Anchor");
-                    if (gameObject != null && _instance != null)
+                    GameObject anchor = GameObject.Find("UI Root (2D)/Camera/Anchor");
+                    if (anchor != null && _instance != null)
                     {
-                        _instance.cameraObjInstance.layer = gameObject.layer;
-                        _instance.cameraObjInstance.transform.parent = gameObject.transform;
+                        _instance.cameraObjInstance.layer = anchor.layer;
+                        _instance.cameraObjInstance.transform.parent = anchor.transform;
                         _instance.cameraObjInstance.transform.localScale = Vector3.one;
                         _instance.cameraObjInstance.transform.localPosition = new Vector3(0f, 0f, -200f);
                     }
                     LoadingScreenC.getInstance().hide();
-                    GameObject gameObject5 = GameObject.Find("autoUpdate");
-                    GameObject gameObject6 = GameObject.Find("AutoUpdate");
-                    if (gameObject5 != null)
+                    GameObject autoUpdate = GameObject.Find("autoUpdate");
+                    GameObject autoUpdateCapital = GameObject.Find("AutoUpdate");
+                    if (autoUpdate != null)
                     {
-                        UnityEngine.Object.Destroy(gameObject5);
+                        UnityEngine.Object.Destroy(autoUpdate);
                     }
-                    if (gameObject6 != null)
+                    if (autoUpdateCapital != null)
                     {
-                        UnityEngine.Object.Destroy(gameObject6);
+                        UnityEngine.Object.Destroy(autoUpdateCapital);
                     }
                     break;
                 }
             case 3:
                 {
-                    GameObject gameObject = GameObject.Find("UI Root (2D)/Camera/Anchor");
-                    if (gameObject != null && _instance != null)
+                    GameObject anchor = GameObject.Find("UI Root (2D)/Camera/Anchor");
+                    if (anchor != null && _instance != null)
                     {
-                        _instance.cameraObjInstance.layer = gameObject.layer;
-                        _instance.cameraObjInstance.transform.parent = gameObject.transform;
+                        _instance.cameraObjInstance.layer = anchor.layer;
+                        _instance.cameraObjInstance.transform.parent = anchor.transform;
                         _instance.cameraObjInstance.transform.localScale = Vector3.one;
                         _instance.cameraObjInstance.transform.localPosition = new Vector3(0f, 0f, -200f);
                     }
-                    LoadingScreenC.getInstance().show(1, 0);
+                    LoadingScreenC.getInstance().show(BG_TYPE_GAME, 0);
                     if (LoadingScreenC.logoPic != null)
                     {
                         UnityEngine.Object.Destroy(LoadingScreenC.logoPic);
