@@ -12,10 +12,10 @@ public class CodeUpdateC : MonoBehaviour
 	public const float WWW_LOAD_PROTOBUF_DEF = 60f;
 	public const float WWW_LOAD_DLL_DEF = 6f;
 
-	private const string protoBuff1Name = "protobuf-net.unity3d";
-	private const string protoBuff2Name = "ProtobufSerializer.unity3d";
-	private const string protoBuff3Name = "message_protobuf.unity3d";
-	private const string protoBuff4Name = "work.unity3d";
+	private const string protobufNetBundle = "protobuf-net.unity3d";
+	private const string protobufSerializerBundle = "ProtobufSerializer.unity3d";
+	private const string messageProtobufBundle = "message_protobuf.unity3d";
+	private const string workBundle = "work.unity3d";
 	
 	private long versionServer;
 	private long versionInlay;
@@ -29,7 +29,7 @@ public class CodeUpdateC : MonoBehaviour
 	private int progress;
 	
 	private WWW wwwVersionServer;//服务器版本
-	private WWW wwwServerMuchTime;
+	private WWW wwwSavedVersion;
 	private WWW wwwLocalDll;//本地的资源
 	
 	private string localStr = string.Empty;
@@ -63,7 +63,7 @@ public class CodeUpdateC : MonoBehaviour
 				Debug.Log(androidServerPath);
 				
 				//content加载效果
-				LoadingScreenC.getInstance ().show (2, 100);
+				LoadingScreenC.getInstance ().show (LoadingScreenC.BG_TYPE_LOGO, 100);
 				LoadingScreenC.getInstance().setPrgress("正在检查程序更新", 0);
 				
 				//获取更新后目录
@@ -89,7 +89,7 @@ public class CodeUpdateC : MonoBehaviour
 		
 		if(!File.Exists(path)){
 			path = UrlManagerC.GetInlayFilePath("hhshResources/uiatlas/"+UrlManagerC.getTypeByPlatForm(atlasName));
-		}else if(File.Exists(path)){
+		}else{
 			path = "file://"+ path;
 		}
 		WWW wwwData = new WWW(path);
@@ -180,7 +180,7 @@ public class CodeUpdateC : MonoBehaviour
 	
 	void gotoNextScene()
 	{
-		StartCoroutine ("loadLocalDll", protoBuff1Name);
+		StartCoroutine ("loadLocalDll", protobufNetBundle);
 	}
 	
 	IEnumerator loadLocalDll(string dllName)
@@ -188,10 +188,10 @@ public class CodeUpdateC : MonoBehaviour
 		if(unVersionServerInlay > versionInlay)
 		{
 			localStr = UrlManagerC.ResourcesRootPath() + "/";
-			if(File.Exists(localStr+protoBuff1Name) && 
-			   File.Exists(localStr+protoBuff2Name) && 
-			   File.Exists(localStr+protoBuff3Name) && 
-			   File.Exists(localStr+protoBuff4Name))
+			if(File.Exists(localStr+protobufNetBundle) && 
+			   File.Exists(localStr+protobufSerializerBundle) && 
+			   File.Exists(localStr+messageProtobufBundle) && 
+			   File.Exists(localStr+workBundle))
 			{
 				localStr = "file://" + UrlManagerC.ResourcesRootPath()+"/";
 			}
@@ -215,7 +215,7 @@ public class CodeUpdateC : MonoBehaviour
 		yield return wwwLocalDll;
 		if (wwwLocalDll.isDone && wwwLocalDll.error == null) {
 			TextAsset ta = wwwLocalDll.assetBundle.Load (dllName.Replace(".unity3d", string.Empty), typeof(TextAsset)) as TextAsset;
-			if(dllName == protoBuff1Name)
+			if(dllName == protobufNetBundle)
 			{
 				SceneData.protoBuff1 = Assembly.Load(ta.bytes);
 				retryLoadCount = 5;
@@ -225,10 +225,10 @@ public class CodeUpdateC : MonoBehaviour
 				wwwLocalDll.assetBundle.Unload(false);
 				wwwLocalDll.Dispose();
 				wwwLocalDll = null;
-				StartCoroutine("loadLocalDll", protoBuff2Name);
+				StartCoroutine("loadLocalDll", protobufSerializerBundle);
 				LoadingScreenC.getInstance().setPrgress(string.Format("正在加载{0}%", 25), 25);
 			}
-			else if(dllName == protoBuff2Name)
+			else if(dllName == protobufSerializerBundle)
 			{
 				SceneData.protoBuff2 = Assembly.Load(ta.bytes);
 				retryLoadCount = 5;
@@ -238,10 +238,10 @@ public class CodeUpdateC : MonoBehaviour
 				wwwLocalDll.assetBundle.Unload(false);
 				wwwLocalDll.Dispose();
 				wwwLocalDll = null;
-				StartCoroutine("loadLocalDll", protoBuff3Name);
+				StartCoroutine("loadLocalDll", messageProtobufBundle);
 				LoadingScreenC.getInstance().setPrgress(string.Format("正在加载{0}%", 50), 50);
 			}
-			else if(dllName == protoBuff3Name)
+			else if(dllName == messageProtobufBundle)
 			{
 				SceneData.protoBuff3 = Assembly.Load(ta.bytes);
 				retryLoadCount = 5;
@@ -251,10 +251,10 @@ public class CodeUpdateC : MonoBehaviour
 				wwwLocalDll.assetBundle.Unload(false);
 				wwwLocalDll.Dispose();
 				wwwLocalDll = null;
-				StartCoroutine("loadLocalDll", protoBuff4Name);
+				StartCoroutine("loadLocalDll", workBundle);
 				LoadingScreenC.getInstance().setPrgress(string.Format("正在加载{0}%", 75), 75);
 			}
-			else if(dllName == protoBuff4Name)
+			else if(dllName == workBundle)
 			{
 				SceneData.assembly = Assembly.Load(ta.bytes);
 				wwwLocalDll.assetBundle.Unload(false);
@@ -350,7 +350,7 @@ public class CodeUpdateC : MonoBehaviour
 		} else {
 			if (versionInlay < versionServer) {
 				loadUpdate = true;
-				serverStr = protoBuff1Name;
+				serverStr = protobufNetBundle;
 				toLoadServerDll();
 			} else {
 				saveVersion ();
@@ -377,17 +377,17 @@ public class CodeUpdateC : MonoBehaviour
 	{
 		Debug.Log ("loadDllScript");
 		wwwTimeOut = Time.realtimeSinceStartup;
-		wwwServerMuchTime = new WWW ("file://" + codeSaveFile);
-		wwwServerMuchTime.threadPriority = ThreadPriority.High;
-		yield return wwwServerMuchTime;
+		wwwSavedVersion = new WWW ("file://" + codeSaveFile);
+		wwwSavedVersion.threadPriority = ThreadPriority.High;
+		yield return wwwSavedVersion;
 		
-		if (wwwServerMuchTime.isDone && wwwServerMuchTime.error == null) {
-			unVersionServerInlay = long.Parse(wwwServerMuchTime.text);
-			wwwServerMuchTime = null;
+		if (wwwSavedVersion.isDone && wwwSavedVersion.error == null) {
+			unVersionServerInlay = long.Parse(wwwSavedVersion.text);
+			wwwSavedVersion = null;
 			
 			checkVersion();
-		} else if (wwwServerMuchTime!=null && wwwServerMuchTime.error != null) {
-			wwwServerMuchTime = null;
+		} else if (wwwSavedVersion!=null && wwwSavedVersion.error != null) {
+			wwwSavedVersion = null;
 			loadLocalDllCount --;
 			if(loadLocalDllCount <= 0)
 			{
@@ -413,7 +413,7 @@ public class CodeUpdateC : MonoBehaviour
 		if (unVersionServerInlay < versionServer) {
 			
 			loadUpdate = true;
-			serverStr = protoBuff1Name;
+			serverStr = protobufNetBundle;
 			toLoadServerDll();
 		} else {
 			saveVersion ();
@@ -454,31 +454,31 @@ public class CodeUpdateC : MonoBehaviour
 			www.Dispose();
 			www = null;
 			
-			if(serverUrl == protoBuff1Name)
+			if(serverUrl == protobufNetBundle)
 			{
 				loadServerDllCount = 5;
 				StopCoroutine("loadServerDllToLocalScript");
 				wwwTimeOut = Time.realtimeSinceStartup;
 				progress = 1;
-				StartCoroutine("loadServerDllToLocalScript", protoBuff2Name);
+				StartCoroutine("loadServerDllToLocalScript", protobufSerializerBundle);
 			}
-			else if(serverUrl == protoBuff2Name)
+			else if(serverUrl == protobufSerializerBundle)
 			{
 				loadServerDllCount = 5;
 				StopCoroutine("loadServerDllToLocalScript");
 				wwwTimeOut = Time.realtimeSinceStartup;
 				progress = 2;
-				StartCoroutine("loadServerDllToLocalScript", protoBuff3Name);
+				StartCoroutine("loadServerDllToLocalScript", messageProtobufBundle);
 			}
-			else if(serverUrl == protoBuff3Name)
+			else if(serverUrl == messageProtobufBundle)
 			{
 				loadServerDllCount = 5;
 				StopCoroutine("loadServerDllToLocalScript");
 				wwwTimeOut = Time.realtimeSinceStartup;
 				progress = 3;
-				StartCoroutine("loadServerDllToLocalScript", protoBuff4Name);
+				StartCoroutine("loadServerDllToLocalScript", workBundle);
 			}
-			else if(serverUrl == protoBuff4Name)
+			else if(serverUrl == workBundle)
 			{
 				progress = 4;
 			}
@@ -581,21 +581,21 @@ public class CodeUpdateC : MonoBehaviour
 			}
 		}
 		
-		if(wwwServerMuchTime != null && (Time.realtimeSinceStartup - wwwTimeOut) > WWW_CHECK_VERSION_DEF)
+		if(wwwSavedVersion != null && (Time.realtimeSinceStartup - wwwTimeOut) > WWW_CHECK_VERSION_DEF)
 		{
 			Debug.Log("load local version error!");
 			loadLocalDllCount --;
 			if(loadLocalDllCount <= 0)
 			{
-				wwwServerMuchTime.Dispose();
-				wwwServerMuchTime = null;
+				wwwSavedVersion.Dispose();
+				wwwSavedVersion = null;
 				StopCoroutine("loadDllScript");
 				gotoNextScene();
 			}
 			else
 			{
-				wwwServerMuchTime.Dispose();
-				wwwServerMuchTime = null;
+				wwwSavedVersion.Dispose();
+				wwwSavedVersion = null;
 				StopCoroutine("loadDllScript");
 				StartCoroutine("loadDllScript");
 			}
