@@ -13,17 +13,16 @@ public class MainWinUtilC
         float resHeight = resH - (!ignoreDefaultReduce ? DEFAULT_H_REDUCE : 0);
         // Fit to height first, then shrink to width if too wide. 1136x640 into 1920x1080: 1.6875
         // gives width 1917, which fits.
-        float m = ((float)resHeight) / (float)originalH;
-        float n = m * originalW;
-        float scaleY = resHeight;
-        float m2;
-        if (n > resWidth)
+        float heightScale = resHeight / originalH;
+        float scaledWidth = heightScale * originalW;
+        float scaledHeight = resHeight;
+        float widthShrink;
+        if (scaledWidth > resWidth)
         {
-            m2 = resWidth / n;
-            n = resWidth;
-            scaleY = scaleY * m2;
+            widthShrink = resWidth / scaledWidth;
+            scaledWidth = resWidth;
+            scaledHeight = scaledHeight * widthShrink;
         }
-        float result = scaleY / (float)originalH;
-        return result;
+        return scaledHeight / originalH;
     }
 }

@@ -58,7 +58,7 @@ public class SDKPlatformC
         }
         else
         {
-            currentPlatform = (SDKPlatformCType)(int)Enum.Parse(typeof(SDKPlatformCType), allData[1], true);
+            currentPlatform = (SDKPlatformCType)Enum.Parse(typeof(SDKPlatformCType), allData[1], true);
             if (allData.Length > 2)
             {
                 ServerConfigC.channel = allData[2];

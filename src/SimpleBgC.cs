@@ -112,7 +112,7 @@ public class SimpleBgC : MonoBehaviour {
         // when the file is missing.
         string path = UrlManagerC.ResourcesRootPath(string.Empty) + "/images/" + url;
         //android 不能直接通过系统API来读sdcard 文件  通过www
-        if ((Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer))
+        if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
         {
             path = UrlManagerC.GetServerFilePath("/images/" + url);
         }
@@ -120,7 +120,7 @@ public class SimpleBgC : MonoBehaviour {
         {
             path = UrlManagerC.GetInlayFilePath("hhshResources/images/" + url);
         }
-        else if (System.IO.File.Exists(path))
+        else
         {
             path = "file://" + path;
         }

@@ -83,8 +83,7 @@ public class UICreateC {
 		sprite.MakePixelPerfect();
 
 		if (callback != null) {
-			UIEventListener temp = UIEventListener.Get(sprite.gameObject);
-			temp.onClick = callback;
+			UIEventListener.Get(sprite.gameObject).onClick = callback;
 			// The collider starts at the sprite's size and then follows its resizing, so clicks
 			// match the visible area.
 			BoxCollider b = sprite.gameObject.AddComponent<BoxCollider>();
@@ -105,9 +104,7 @@ public class UICreateC {
 		 
         
 		 GameObject obj = createGameObject(parent,posX,posY);
-		 T t = obj.AddComponent<T>();
-        
-		return t;
+		return obj.AddComponent<T>();
 	}
 	
 	/// <summary>

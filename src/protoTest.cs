@@ -19,18 +19,18 @@ public class protoTest : MonoBehaviour {
 		if (www.isDone && string.IsNullOrEmpty(www.error)) {
             AssetBundle ab = www.assetBundle;
             object[] objs = ab.LoadAll();
-            string protobufNameLower = "protobuf-net";//全小写
-            string protobufNameUpper = "ProtobufSerializer";
-            string protobufNameSnake = "message_protobuf";//一段snake
+            string protobufNetName = "protobuf-net";
+            string protobufSerializerName = "ProtobufSerializer";
+            string messageProtobufName = "message_protobuf";
             foreach (var item in objs) {
                 TextAsset dllAsset = item as TextAsset;
-                if (dllAsset.name == protobufNameLower) {
+                if (dllAsset.name == protobufNetName) {
                     SceneData.protoBuff1 = Assembly.Load(dllAsset.bytes);
                 }
-                else if (dllAsset.name == protobufNameUpper) {
+                else if (dllAsset.name == protobufSerializerName) {
                     SceneData.protoBuff2 = Assembly.Load(dllAsset.bytes);
                 }
-                else if (dllAsset.name == protobufNameSnake) {
+                else if (dllAsset.name == messageProtobufName) {
                     SceneData.protoBuff3 = Assembly.Load(dllAsset.bytes);
                 }
             }
